@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class zadanie : MonoBehaviour {
+
+public GameObject proval;
+public GameObject vkltxt;
+public GameObject previus;
+public GameObject otklconvas;
+
+
+private bool Button_ax_sr = true;
+
+
+
+
+
+public void AddCoins (int coins) { // call to add coins from other scripts
+    // A missing key counts as 0.
+    PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 0) + coins);}
+
+
+
+
+
+public void OnTriggerStay(Collider other) // the touch of a trigger
+{
+if (other.GetComponent<Collider>().tag == "con")
+{proval.SetActive(true);
+vkltxt.SetActive(true);
+previus.SetActive(false);
+    otklconvas.SetActive(false);
+
+   
+
+        // This runs every physics step while a "con" collider stays inside, so the reward is added
+        // each step.
+        int reward = 2000;
+        
+     AddCoins (reward);
+
+}
+
+
+
+
+}
+
+
+public void restart()
+{
+    Application.LoadLevel("loadmenu");
+}
+
+}
