@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class addgold : MonoBehaviour {
 
 	public Button button;
-	public static TotalGold staticInstance;
+	public static addgold staticInstance;
 	private bool Button_ax_sr = true;
 
 	void Start () {
