@@ -19,6 +19,9 @@ public class dimprover : MonoBehaviour {
 
 		string save_1 = PlayerPrefs.GetString(GameObject.FindObjectOfType<VehicleParent>().transform.name +
 			GameObject.FindObjectOfType<wheel>().transform.name + "Color");
+		// Nothing saved yet: the material keeps its colour.
+		if (save_1 == string.Empty)
+			return;
 		save_1 = save_1.Replace ("RGBA(", string.Empty);
 		save_1 = save_1.Replace (")", string.Empty);
 

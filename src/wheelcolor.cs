@@ -92,6 +92,9 @@ public class wheelcolor : MonoBehaviour {
 		
 		string save_1 = PlayerPrefs.GetString(GameObject.FindObjectOfType<VehicleParent>().transform.name +
 		                                      GameObject.FindObjectOfType<wheel>().transform.name + "Colors");
+		// Nothing saved yet: the material keeps its colour.
+		if (save_1 == string.Empty)
+			return;
 		save_1 = save_1.Replace ("RGBA(", string.Empty);
 		save_1 = save_1.Replace (")", string.Empty);
 	

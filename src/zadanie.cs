@@ -9,6 +9,7 @@ public GameObject otklconvas;
 
 
 private bool Button_ax_sr = true;
+private bool paid = false;
 
 
 
@@ -32,11 +33,13 @@ previus.SetActive(false);
 
    
 
-        // This runs every physics step while a "con" collider stays inside, so the reward is added
-        // each step.
+        // This runs every physics step while a "con" collider stays inside; the reward is paid once.
         int reward = 2000;
         
+        if (!paid) {
+            paid = true;
      AddCoins (reward);
+        }
 
 }
 

@@ -72,6 +72,21 @@ public class JobTests {
 		Assert.Equal (new Color (), Host.body.color);
 	}
 
+	// A pair with nothing saved yet: the four colour scripts start without throwing and leave the materials.
+	[Fact]
+	public void ColourStartWithNothingSavedKeepsMaterials () {
+		Host.Build ();
+		Object.FindObjectOfType<VehicleParent> ().gameObject.name = "unsaved";
+		StringWriter output = new StringWriter ();
+		Console.SetOut (output);
+		foreach (MonoBehaviour script in new MonoBehaviour[] { Object.FindObjectOfType<dimcolor> (), Object.FindObjectOfType<wheelcolor> (),
+				Object.FindObjectOfType<dimprover> (), Object.FindObjectOfType<wheelprover> () })
+			Host.Start (script);
+		Assert.DoesNotContain ("Exception", output.ToString ());
+		Assert.Equal (new Color (), Host.body.color);
+		Assert.Equal (new Color (), Host.wheels.color);
+	}
+
 	[Fact]
 	public void FinishShowsEndPanelOnlyForCon () {
 		exit finish = Object.FindObjectOfType<exit> ();
@@ -96,14 +111,14 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void TaskPaysEachStayOnlyForCon () {
+	public void TaskPaysOnceOnlyForCon () {
 		zadanie task = Object.FindObjectOfType<zadanie> ();
 		int before = PlayerPrefs.GetInt ("TotalCoins", 0);
 		Run ("zadanie OnTriggerStay car");
 		Assert.Equal (before, PlayerPrefs.GetInt ("TotalCoins", 0));
 		Assert.False (task.proval.activeSelf);
 		Run ("zadanie OnTriggerStay con", "zadanie OnTriggerStay con");
-		Assert.Equal (before + 4000, PlayerPrefs.GetInt ("TotalCoins", 0));
+		Assert.Equal (before + 2000, PlayerPrefs.GetInt ("TotalCoins", 0));
 		Assert.True (task.proval.activeSelf && task.vkltxt.activeSelf);
 		Assert.False (task.previus.activeSelf || task.otklconvas.activeSelf);
 		Assert.Contains ("Level loadmenu loaded", Run ("zadanie restart"));
