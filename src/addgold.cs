@@ -30,43 +30,35 @@ public class addgold : MonoBehaviour {
 	/// </summary>
 	public void add_500()
 	{
-		int gold = 500;
-		AddGold (gold);
+		AddGold (500);
 	}
 	public void add_2000()
 	{
-		int gold = 2000;
-		AddGold (gold);
+		AddGold (2000);
 	}
 	public void add_5000()
 	{
-		int gold = 5000;
-		AddGold (gold);
+		AddGold (5000);
 	}
 	public void add_7800()
 	{
-		int gold = 7800;
-		AddGold (gold);
+		AddGold (7800);
 	}
 	public void add_10000()
 	{
-		int gold = 10000;
-		AddGold (gold);
+		AddGold (10000);
 	}
 	public void add_25000()
 	{
-		int gold = 25000;
-		AddGold (gold);
+		AddGold (25000);
 	}
 	public void add_50000()
 	{
-		int gold = 50000;
-		AddGold (gold);
+		AddGold (50000);
 	}
 	public void add_100000()
 	{
-		int gold = 100000;
-		AddGold (gold);
+		AddGold (100000);
 	}
 
 

@@ -34,11 +34,9 @@ previus.SetActive(false);
    
 
         // This runs every physics step while a "con" collider stays inside; the reward is paid once.
-        int reward = 2000;
-        
         if (!paid) {
             paid = true;
-     AddCoins (reward);
+     AddCoins (2000);
         }
 
 }
