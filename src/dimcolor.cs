@@ -12,8 +12,6 @@ public class dimcolor : MonoBehaviour {
     private bool Button_ax_sr = true;
 
     void Start () {
-		string save_1 = PlayerPrefs.GetString (GameObject.FindObjectOfType<VehicleParent> ().transform.name +
-                                                GameObject.FindObjectOfType<wheel> ().transform.name + "Color");
 		ColorGO11 ();
 		Debug.Log ("Прочитал");
     }

@@ -8,8 +8,6 @@ public class dimprover : MonoBehaviour {
 	public Material dim;
 
 	void Start () {
-		string save_1 = PlayerPrefs.GetString (GameObject.FindObjectOfType<VehicleParent> ().transform.name +
-			GameObject.FindObjectOfType<wheel> ().transform.name + "Color");
 		ColorGO1 ();
 		Debug.Log ("Прочитал");
 	}

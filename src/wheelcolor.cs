@@ -12,8 +12,6 @@ public class wheelcolor : MonoBehaviour {
 	private bool Button_ax_sr = true;
 
 	void Start () {
-		string save_1 = PlayerPrefs.GetString (GameObject.FindObjectOfType<VehicleParent> ().transform.name +
-		                                       GameObject.FindObjectOfType<wheel> ().transform.name + "Colors");
 		ColorGOs ();
 		Debug.Log ("Прочитал");
 	}

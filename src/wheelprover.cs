@@ -9,8 +9,6 @@ public class wheelprover : MonoBehaviour {
 	public Material ojjs;
 
 	void Start () {
-		string save_1 = PlayerPrefs.GetString (GameObject.FindObjectOfType<VehicleParent> ().transform.name +
-		                                       GameObject.FindObjectOfType<wheel> ().transform.name + "Colors");
 		ColorGOs ();
 		Debug.Log ("Прочитал");
 	}
