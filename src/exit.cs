@@ -10,7 +10,7 @@ public class exit : MonoBehaviour {
 	public void OnTriggerEnter (Collider other)
 	{
 		// Only a collider tagged "con" swaps the race UI for the end panel.
-		if (other.GetComponent<Collider> ().tag == "con")
+		if (other.tag == "con")
 			{
 			convas2.SetActive (true);
 			UI.SetActive (false);

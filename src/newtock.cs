@@ -9,7 +9,7 @@ public class newtock : MonoBehaviour {
 	/// </summary>
 	public void OnTriggerStay(Collider other)
 	{
-		if (other.GetComponent<Collider>().tag == "con")
+		if (other.tag == "con")
 		{
 			next.SetActive(true);
 			previus.SetActive(false);

@@ -25,7 +25,7 @@ public void AddCoins (int coins) { // call to add coins from other scripts
 
 public void OnTriggerStay(Collider other) // the touch of a trigger
 {
-if (other.GetComponent<Collider>().tag == "con")
+if (other.tag == "con")
 {proval.SetActive(true);
 vkltxt.SetActive(true);
 previus.SetActive(false);

@@ -53,10 +53,6 @@ namespace UnityEngine {
 		public Transform transform { get { return gameObject.GetComponent<Transform> (); } }
 		public string name { get { return gameObject.name; } }
 		public string tag { get { return gameObject.tag; } }
-
-		public T GetComponent<T> () {
-			return gameObject.GetComponent<T> ();
-		}
 	}
 
 	public class Transform : Component { }
